@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class InterfaceAnimation : MonoBehaviour
+{
+    public InterfaceUpdateData interfaceUpdate; //Atualiza os dados dos intens na interface
+	public Animator InterfaceAnimator;     //Componente da Interface
+
+    public void ShowInterface() {
+        InterfaceAnimator.Play("ShowInterface");
+        interfaceUpdate.RefreshData();
+    }
+    public void HideInterface() {
+        InterfaceAnimator.Play("HideInterface");
+        interfaceUpdate.RefreshData();
+    }
+
+    public void IncreaseFood() {
+        InterfaceAnimator.Play("foodIncrease");
+        interfaceUpdate.RefreshData();
+    }
+
+    public void IncreaseEnergy() {
+        InterfaceAnimator.Play("energyIncrease");
+        interfaceUpdate.RefreshData();
+    }
+
+    public void IncreaseHealth() {
+        InterfaceAnimator.Play("healthIncrease");
+        interfaceUpdate.RefreshData();
+    }
+
+    public void IncreaseHappiness() {
+        InterfaceAnimator.Play("happinessIncrease");
+        interfaceUpdate.RefreshData();
+    }
+
+    public void IncreaseWeigth() {
+        InterfaceAnimator.Play("weigthIncrease");
+        interfaceUpdate.RefreshData();
+    }
+
+
+
+    
+}
