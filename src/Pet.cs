@@ -33,6 +33,7 @@ public class Pet : MonoBehaviour {
 	public int weightLow = 20;
 	public int weightHigh = 200;
 	public int weightAlert;
+	public string weightState = "correct";
 	public int poopOnScreen;
 	public int stinkOnScreen;
 	public int hungerAlert;
@@ -102,6 +103,10 @@ public class Pet : MonoBehaviour {
 		StopAllCoroutines ();
 		StartCoroutine (InitLivingCoroutines ());
 	}
+	public void IncreaseLevelBar(float value){
+		levelBar += value;
+	}
+
 	public void LevelBarCoroutine(int blockTime , int seconds = 0){
 		if (witnessAliveCounter <= 3) {
 			witnessAlert = 1;
@@ -362,8 +367,10 @@ public class Pet : MonoBehaviour {
 	public void CheckWeight(){
 		if (weight < weightLow || weight > weightHigh) {
 			weightAlert = 1;
+			weightState = weight > weightHigh ? "obese" : "skinny";
 		} else if(weight >= weightLow && weight <= weightHigh){
 			weightAlert = 0;
+			weightState = "correct";
 		}
 		
 	} 

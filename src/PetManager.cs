@@ -262,7 +262,7 @@ public class PetManager : MonoBehaviour {
 
 			switch (activity) {
 			case "DestroyCities":
-				if (GameData.instance.coins >= destroyCitiesData.cost) {
+				if (GameData.instance.coins >= Mathf.Abs (destroyCitiesData.cost)) {
 					StartCoroutine(actionCoroutines.ActivitiesCoroutine(destroyCitiesData.weight, destroyCitiesData.energy, 
 						destroyCitiesData.hunger, destroyCitiesData.health, destroyCitiesData.happiness, 
 						destroyCitiesData.cost, destroyCitiesData.ActivityName));
@@ -275,7 +275,7 @@ public class PetManager : MonoBehaviour {
 
 				break;
 			case "Nightmare":
-				if (GameData.instance.coins >= nightmareData.cost) {
+				if (GameData.instance.coins >= Mathf.Abs (nightmareData.cost)) {
 					StartCoroutine(actionCoroutines.ActivitiesCoroutine(nightmareData.weight, nightmareData.energy, 
 						nightmareData.hunger, nightmareData.health, nightmareData.happiness, 
 						nightmareData.cost, nightmareData.ActivityName));
@@ -287,7 +287,7 @@ public class PetManager : MonoBehaviour {
 				}
 				break;
 			case "Prays":
-				if (GameData.instance.coins >= praysData.cost) {
+				if (GameData.instance.coins >= Mathf.Abs (praysData.cost)) {
 					StartCoroutine(actionCoroutines.ActivitiesCoroutine(praysData.weight, praysData.energy, 
 						praysData.hunger, praysData.health, praysData.happiness, 
 						praysData.cost, praysData.ActivityName));
@@ -299,7 +299,7 @@ public class PetManager : MonoBehaviour {
 				}
 				break;
 			case "SinkBoats":
-				if (GameData.instance.coins >= sinkBoatsData.cost) {
+				if (GameData.instance.coins >= Mathf.Abs (sinkBoatsData.cost)) {
 					StartCoroutine(actionCoroutines.ActivitiesCoroutine(sinkBoatsData.weight, sinkBoatsData.energy, 
 						sinkBoatsData.hunger, sinkBoatsData.health, sinkBoatsData.happiness, 
 						sinkBoatsData.cost, sinkBoatsData.ActivityName));

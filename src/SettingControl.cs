@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using UnionAssets.FLE;
-using SA.Common.Pattern;
-using SA.Common.Models;
 
 
 public class SettingControl : MonoBehaviour {
@@ -95,7 +92,7 @@ public class SettingControl : MonoBehaviour {
             PlayerPrefs.SetInt("initCloudSave", 1);
 
             //call the login in GOOGLE PLAY Services
-            Singleton<GooglePlayConnection>.Instance.Connect();
+            SA.Common.Pattern.Singleton<GooglePlayConnection>.Instance.Connect();
             //Active the "enable" save Cloud button 
             StartCoroutine("EnableButtonCloudSaveCoroutine");
 
@@ -109,7 +106,7 @@ public class SettingControl : MonoBehaviour {
             PlayerPrefs.SetInt("initCloudSave", 0);
 
             //call the logout in GOOGLE PLAY Services
-            Singleton<GooglePlayConnection>.Instance.Disconnect();
+            SA.Common.Pattern.Singleton<GooglePlayConnection>.Instance.Disconnect();
 
         }
     }

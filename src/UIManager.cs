@@ -204,9 +204,7 @@ public class UIManager : MonoBehaviour
 		happinessPercent.text = _pet.happinessBar + "%";
 		weightValue.text = _pet.weight.ToString();
 
-		// Appends a literal zero instead of multiplying, e.g. 7 alive followers show "70%",
-		// matching the counter * 10 in ShowWitnessPanel.
-		witnessValue.text = _pet.witnessAliveCounter.ToString() + "0%";
+		witnessValue.text = (_pet.witnessAliveCounter * 10) + "%";
 
 		coinsValue.text = GameData.instance.coins.ToString();
 
@@ -364,7 +362,7 @@ public class UIManager : MonoBehaviour
 		LoadSprite(witnessFoodButton, "witnessDefault");
 		LoadSprite(skinButton, "skinBtnDisabled");
 		LoadSprite(lockButton, "lockIconInactive");
-		LoadSprite(skinButton, "skinBtnDisabled");
+		LoadSprite(womanButton, "woman");
 	}
 
 	void SetToDefaultImageButtonFooter()
@@ -572,6 +570,14 @@ public class UIManager : MonoBehaviour
 		}
 	}
 
+	public void PlayMiniGame()
+	{
+		// EmptyScene shows the loading text and then loads the scene named here.
+		GameData.instance.loadScene = language.confirmPlayMiniGameButton.GetComponent<WhoCallMe>().who;
+		GameData.instance.inMiniMode = true;
+		UnityEngine.SceneManagement.SceneManager.LoadScene("EmptyScene");
+	}
+
 	public void ShowAchievementsPanel()
 	{
 		// Close all containers and set default sprites buttons
@@ -616,7 +622,7 @@ public class UIManager : MonoBehaviour
 
 		language.SelectSkinPanel.SetActive(true);
 
-		LoadSprite(helpButton, "skinBtnActive");
+		LoadSprite(skinButton, "skinBtnActive");
 
 	}
 
@@ -876,6 +882,8 @@ public class UIManager : MonoBehaviour
 			tritonFavImg.SetActive(false);
 			fishFavImg.SetActive(false);
 			menFavImg.SetActive(false);
+			womanFavImg.SetActive(false);
+			witnessFavImg.SetActive(false);
 
 			foodContainer.SetActive(true);
 
@@ -1034,7 +1042,7 @@ public class UIManager : MonoBehaviour
 			return;
 		}
 
-		// While sleeping the buttons keep whatever state they had; only normal enables them, and
+		// While sleeping the buttons keep whatever state they had; only idle enables them, and
 		// every other state disables them.
 		if(_pet.state == Pet.enState.sleeping)
 		{
@@ -1044,7 +1052,7 @@ public class UIManager : MonoBehaviour
 		bool value = false;
 
 		// Special state where buttons is interactable. Also analise the async behaviour with this function
-		if(_pet.state == Pet.enState.normal)
+		if(_pet.state == Pet.enState.idle)
 		{
 			value = true;
 		}

@@ -1,10 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnionAssets.FLE;
-using SA.Common.Pattern;
-using UnityEngine.SocialPlatforms;
-using SA.Common.Models;
-using UnionAssets.Common;
 
 /// <summary>
 /// Update cats status

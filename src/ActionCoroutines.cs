@@ -1,0 +1,99 @@
+using UnityEngine;
+using System.Collections;
+
+public class ActionCoroutines : MonoBehaviour {
+
+	PetManager petManager;
+	IndicatorManager indicatorManager;
+
+	void Awake(){
+		petManager = GetComponent<PetManager> ();
+		indicatorManager = GetComponent<IndicatorManager> ();
+	}
+
+	public IEnumerator EatingCoroutine(int weight, int energy, int hunger, int health, int happiness, int cost, string foodName){
+		Pet pet = GameData.instance.pet;
+		pet.state = Pet.enState.eating;
+		indicatorManager.PlayEatingAnimation (foodName);
+
+		// The favourite food gives the bonus that ShowFoodPanel announces.
+		if (foodName == pet.favoriteFood) {
+			hunger += 5;
+			happiness += 10;
+		}
+		ApplyValues (weight, energy, hunger, health, happiness, cost);
+
+		yield return new WaitForSeconds (pet.actionTimeSec);
+
+		indicatorManager.foodContainer.SetActive (false);
+		BackToIdle ();
+	}
+
+	public IEnumerator ActivitiesCoroutine(int weight, int energy, int hunger, int health, int happiness, int cost, string activityName){
+		Pet pet = GameData.instance.pet;
+		pet.state = Pet.enState.playing;
+		indicatorManager.PlayShowActivity (activityName);
+		ApplyValues (weight, energy, hunger, health, happiness, cost);
+
+		yield return new WaitForSeconds (pet.actionTimeSec);
+
+		indicatorManager.PlayHideActivity ();
+		BackToIdle ();
+	}
+
+	public IEnumerator NegativeAnswerCoroutine(string bar){
+		GameData.instance.pet.state = Pet.enState.negativeAnswer;
+		yield return new WaitForSeconds (GameData.instance.pet.actionTimeSec);
+		BackToIdle ();
+	}
+
+	public IEnumerator HealingCoroutine(){
+		Pet pet = GameData.instance.pet;
+		pet.state = Pet.enState.healing;
+		indicatorManager.healContainer.SetActive (true);
+		yield return new WaitForSeconds (pet.actionTimeSec);
+
+		pet.sick = 0;
+		pet.AddHealth (50);
+		indicatorManager.healContainer.SetActive (false);
+		indicatorManager.sicknessIndicator.SetActive (false);
+		BackToIdle ();
+	}
+
+	public IEnumerator CleaningCoroutine(){
+		Pet pet = GameData.instance.pet;
+		pet.state = Pet.enState.cleaning;
+		indicatorManager.cleanContainer.SetActive (true);
+		yield return new WaitForSeconds (pet.actionTimeSec);
+
+		pet.poopOnScreen = 0;
+		indicatorManager.cleanContainer.SetActive (false);
+		BackToIdle ();
+	}
+
+	public IEnumerator BathingCoroutine(){
+		Pet pet = GameData.instance.pet;
+		pet.state = Pet.enState.bathing;
+		indicatorManager.bathContainer.SetActive (true);
+		yield return new WaitForSeconds (pet.actionTimeSec);
+
+		pet.stinkOnScreen = 0;
+		indicatorManager.bathContainer.SetActive (false);
+		BackToIdle ();
+	}
+
+	void ApplyValues(int weight, int energy, int hunger, int health, int happiness, int cost){
+		Pet pet = GameData.instance.pet;
+		pet.AddWeight (weight);
+		pet.AddEnergy (energy);
+		pet.AddHunger (hunger);
+		pet.AddHealth (health);
+		pet.AddHappiness (happiness);
+		GameData.instance.AddCoins (cost);
+	}
+
+	void BackToIdle(){
+		GameData.instance.pet.state = Pet.enState.idle;
+		indicatorManager.TopIndicators ();
+	}
+}

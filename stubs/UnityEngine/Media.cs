@@ -1,0 +1,124 @@
+// Stand-in for the Unity engine's sprites, renderers, camera, animator, audio and particles (the engine is not rebuilt; see README).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+        // Host-facing: the engine makes sprites from art; here a sprite is just its name.
+        public Sprite(string name) { this.name = name; }
+    }
+
+    public class AudioClip : Object
+    {
+        // Host-facing: a clip is just its name here.
+        public AudioClip(string name) { this.name = name; }
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+
+    public class SpriteRenderer : Renderer
+    {
+        public Sprite sprite { get; set; }
+        public Color color { get; set; } = Color.white;
+        public bool flipX { get; set; }
+    }
+
+    // Camera.main: the first enabled camera on an active object tagged "MainCamera" or named "MainCamera" / "Main Camera".
+    public class Camera : Behaviour
+    {
+        public float orthographicSize { get; set; } = 5f;
+        public bool orthographic { get; set; } = true;
+        float? aspectSet;
+        public float aspect { get => aspectSet ?? (float)Screen.width / Screen.height; set => aspectSet = value; }
+
+        public static Camera main
+        {
+            get
+            {
+                foreach (var c in EngineLoop.components.ToArray())
+                    if (c is Camera cam && !cam.destroyed && cam.isActiveAndEnabled &&
+                        (cam.tag == "MainCamera" || cam.name == "MainCamera" || cam.name == "Main Camera")) return cam;
+                return null;
+            }
+        }
+
+        // Orthographic: the screen spans 2*orthographicSize world units in height, centred on the camera.
+        public Vector3 ScreenToWorldPoint(Vector3 p)
+        {
+            float unit = 2f * orthographicSize / Screen.height;
+            var c = transform.position;
+            return new Vector3(c.x + (p.x - Screen.width / 2f) * unit, c.y + (p.y - Screen.height / 2f) * unit, c.z + p.z);
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 p)
+        {
+            float unit = 2f * orthographicSize / Screen.height;
+            var c = transform.position;
+            return new Vector3((p.x - c.x) / unit + Screen.width / 2f, (p.y - c.y) / unit + Screen.height / 2f, p.z - c.z);
+        }
+    }
+
+    // Keeps the state it was told to play and the parameters it was given.
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+        public string CurrentState { get; private set; } = "";
+        public void Play(string stateName) => CurrentState = stateName;
+        public void Play(string stateName, int layer) => CurrentState = stateName;
+        public void SetBool(string name, bool value) => parameters[name] = value;
+        public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
+        public void SetTrigger(string name) => parameters[name] = true;
+        public void SetInteger(string name, int value) => parameters[name] = value;
+        public void SetFloat(string name, float value) => parameters[name] = value;
+    }
+
+    public static class AudioListener
+    {
+        public static float volume { get; set; } = 1f;
+    }
+
+    // Keeps what it played: the last clip and how many plays.
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public bool mute { get; set; }
+        public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public bool isPlaying { get; private set; }
+        public AudioClip LastPlayed { get; private set; }
+        public int PlayCount { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = clip != null;
+            if (clip != null) { LastPlayed = clip; PlayCount++; }
+        }
+        public void Stop() => isPlaying = false;
+        public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
+        public void PlayOneShot(AudioClip c, float volumeScale)
+        {
+            if (c == null) return;
+            LastPlayed = c;
+            PlayCount++;
+        }
+        internal override void EngineAwake() { if (playOnAwake && enabled && clip != null) Play(); }
+    }
+
+    // Plays for its duration on the game clock (looping ones until stopped); plays on awake.
+    public class ParticleSystem : Component
+    {
+        public float duration { get; set; } = 5f;
+        public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        double startedAt = double.NaN;
+        public bool isPlaying => !double.IsNaN(startedAt) && (loop || Time.timeAsDouble < startedAt + duration);
+        public void Play() => startedAt = Time.timeAsDouble;
+        public void Stop() => startedAt = double.NaN;
+        internal override void EngineAwake() { if (playOnAwake) Play(); }
+    }
+}
