@@ -49,6 +49,7 @@ namespace Host
 			var pet = Add<Pet>("Pet", gameData.transform);
 
 			var game = Obj("Game", Obj("VPContainer").transform, false).transform;
+			Add<StoreManager>("StoreManager");
 
 			var mainGameManager = Add<MainGameManager>("MainGameManager", game);
 			var skins = Add<SkinSelectorManager>("SkinSelectorManager", game);
@@ -58,7 +59,6 @@ namespace Host
 			var language = ui.gameObject.AddComponent<LanguageManager>();
 			ui.source = ui.gameObject.AddComponent<AudioSource>();
 			var ads = Add<AdsManager>("AdsManager", game);
-			Add<StoreManager>("StoreManager", game);
 			Add<TouchManager>("TouchManager", game);
 
 			petManager.uiManager = ui;

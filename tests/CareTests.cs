@@ -1,5 +1,6 @@
 using System.Linq;
 using Area730.Notifications;
+using Host;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -165,7 +166,7 @@ public class CareTests : Play
 	public void StatisticsShowAgeLevelStageAndHealth()
 	{
 		Born();
-		(Pet.sick, Pet.weight) = (1, 500);
+		(Pet.sick, Pet.weight, Pet.poopOnScreen, Pet.stinkOnScreen) = (1, 500, 0, 0);
 		Do("click infoButton");
 		Assert.Equal("AGE: 0 CENTURIES\nLEVEL: 0\nSTATE: INFANCY\nHEALTH: SICK,OBESE", TextOf("staticsInfo"));
 		Assert.True(GameObject.Find("TopBanner").GetComponent<AdMobBanner>().IsShown);
@@ -280,7 +281,7 @@ public class CareTests : Play
 	public void EditModeInfoPanelsLinksAndTheBackKey()
 	{
 		Born();
-		Do("click editButton");
+		Do("click foodButton", "click foodButton", "click editButton");
 		Assert.True(Shown("editElements"));
 		Do("tap Lighthouse");
 		Assert.True(Shown("achievementsPanel"));

@@ -1,5 +1,6 @@
 using System;
 using Area730.Notifications;
+using Host;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;

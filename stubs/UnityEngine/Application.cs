@@ -14,7 +14,6 @@ namespace UnityEngine
     public static class Application
     {
         public static bool runInBackground { get; set; }
-        public static bool isEditor => false;
         public static RuntimePlatform platform =>
             OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer :
             OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
@@ -80,7 +79,6 @@ namespace UnityEngine
         public AndroidJavaObject(string className, params object[] args) => throw NotAndroid();
         protected AndroidJavaObject() { }
         public T Call<T>(string methodName, params object[] args) => throw NotAndroid();
-        public void Call(string methodName, params object[] args) => throw NotAndroid();
         public T GetStatic<T>(string fieldName) => throw NotAndroid();
         public void Dispose() { }
         internal static Exception NotAndroid() => new PlatformNotSupportedException("Android Java calls need an Android device");

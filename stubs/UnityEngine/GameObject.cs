@@ -63,8 +63,6 @@ namespace UnityEngine
             else if (was && !now) EngineLoop.Sleep(this);
         }
 
-        public bool CompareTag(string t) => tag == t;
-
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
         {
@@ -92,24 +90,6 @@ namespace UnityEngine
         {
             var list = new List<T>();
             foreach (var c in components) if (c is T t && !c.destroyed) list.Add(t);
-            return list.ToArray();
-        }
-        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            foreach (var g in EngineLoop.Subtree(this))
-                if (includeInactive || g.activeInHierarchy)
-                {
-                    var c = g.GetComponent(typeof(T));
-                    if (c != null) return (T)(object)c;
-                }
-            return default;
-        }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
-            var list = new List<T>();
-            foreach (var g in EngineLoop.Subtree(this))
-                if (includeInactive || g.activeInHierarchy) list.AddRange(g.GetComponents<T>());
             return list.ToArray();
         }
 

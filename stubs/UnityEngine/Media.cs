@@ -24,14 +24,12 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
     }
 
     // Camera.main: the first enabled camera on an active object tagged "MainCamera" or named "MainCamera" / "Main Camera".
     public class Camera : Behaviour
     {
         public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; } = true;
         float? aspectSet;
         public float aspect { get => aspectSet ?? (float)Screen.width / Screen.height; set => aspectSet = value; }
 
@@ -71,9 +69,6 @@ namespace UnityEngine
         public void Play(string stateName, int layer) => CurrentState = stateName;
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
-        public void SetTrigger(string name) => parameters[name] = true;
-        public void SetInteger(string name, int value) => parameters[name] = value;
-        public void SetFloat(string name, float value) => parameters[name] = value;
     }
 
     public static class AudioListener
@@ -86,19 +81,15 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public bool mute { get; set; }
         public bool loop { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public bool isPlaying { get; private set; }
         public AudioClip LastPlayed { get; private set; }
         public int PlayCount { get; private set; }
 
         public void Play()
         {
-            isPlaying = clip != null;
             if (clip != null) { LastPlayed = clip; PlayCount++; }
         }
-        public void Stop() => isPlaying = false;
+        public void Stop() { }
         public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
         public void PlayOneShot(AudioClip c, float volumeScale)
         {
@@ -106,19 +97,14 @@ namespace UnityEngine
             LastPlayed = c;
             PlayCount++;
         }
-        internal override void EngineAwake() { if (playOnAwake && enabled && clip != null) Play(); }
     }
 
-    // Plays for its duration on the game clock (looping ones until stopped); plays on awake.
+    // Plays on awake for its duration (settable by the host) on the game clock.
     public class ParticleSystem : Component
     {
         public float duration { get; set; } = 5f;
-        public bool loop { get; set; }
-        public bool playOnAwake { get; set; } = true;
         double startedAt = double.NaN;
-        public bool isPlaying => !double.IsNaN(startedAt) && (loop || Time.timeAsDouble < startedAt + duration);
-        public void Play() => startedAt = Time.timeAsDouble;
-        public void Stop() => startedAt = double.NaN;
-        internal override void EngineAwake() { if (playOnAwake) Play(); }
+        public bool isPlaying => !double.IsNaN(startedAt) && Time.timeAsDouble < startedAt + duration;
+        internal override void EngineAwake() => startedAt = Time.timeAsDouble;
     }
 }

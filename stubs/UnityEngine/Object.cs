@@ -31,7 +31,10 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object obj)
         {
             var go = obj as GameObject ?? (obj as Component)?.gameObject;
-            if (go) go.transform.root.gameObject.dontDestroyOnLoad = true;
+            if (!go) return;
+            // As the engine does: only a root object can be kept.
+            if (go.transform.parent != null) Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+            else go.dontDestroyOnLoad = true;
         }
 
         public static T Instantiate<T>(T original) where T : Object => EngineLoop.Clone(original, null, null);

@@ -9,7 +9,7 @@ namespace UnityEngine
 
     public class BoxCollider2D : Collider2D
     {
-        public Vector2 size { get; set; } = Vector2.one;
+        public Vector2 size { get; set; } = new Vector2(1, 1);
         public Vector2 offset { get; set; }
 
         // The world box: transform position + offset, size times the lossy scale (rotation ignored).
@@ -27,7 +27,6 @@ namespace UnityEngine
         public Collider2D collider { get; internal set; }
         public Transform transform => collider != null ? collider.transform : null;
         public Vector2 point { get; internal set; }
-        public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
     }
 
     public static class Physics2D

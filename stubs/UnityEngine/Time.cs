@@ -8,7 +8,6 @@ namespace UnityEngine
         public static float time => (float)now;
         public static double timeAsDouble => now;
         public static float deltaTime { get; private set; }
-        public static int frameCount => (int)EngineLoop.frameCount;
         internal static void Advance(float dt) { deltaTime = dt; now += dt; }
         internal static void Reset() { now = 0; deltaTime = 0; }
     }
