@@ -53,10 +53,11 @@ namespace Host
 
 			var mainGameManager = Add<MainGameManager>("MainGameManager", game);
 			var skins = Add<SkinSelectorManager>("SkinSelectorManager", game);
-			var petManager = Add<PetManager>("PetManager", game);
-			var indicators = petManager.GetComponent<IndicatorManager>();
+			// UIManager starts before PetManager, whose Start uses what UIManager's Start sets.
 			var ui = Add<UIManager>("UIManager", game);
 			var language = ui.gameObject.AddComponent<LanguageManager>();
+			var petManager = Add<PetManager>("PetManager", game);
+			var indicators = petManager.GetComponent<IndicatorManager>();
 			ui.source = ui.gameObject.AddComponent<AudioSource>();
 			var ads = Add<AdsManager>("AdsManager", game);
 			Add<TouchManager>("TouchManager", game);

@@ -13,7 +13,7 @@ namespace Host
 		const float StandWidth = 1f, StandTop = -1f, Pivot = Left + StandWidth / 2f;
 		// Stick collider 5 long growing 0.2 scale a second: 1 unit a second, and the walk ends the stick's
 		// length right of the pivot. Both markers put the next stand's centre 2 units away and its width is
-		// 0.2 to 1.2, so a hold of 1.9 to 2.1 s always scores and one of 1 s or 3 s always falls.
+		// 0.2 to 1.2, so a stick within 0.1 of 2 (a 2 s hold) always scores and a 1 s or 3 s hold falls.
 		const float StickLength = 5f, Gap = 2f;
 
 		public static void Empty()
@@ -103,7 +103,6 @@ namespace Host
 		{
 			var camera = Scene.Add<Camera>("Main Camera");
 			camera.tag = "MainCamera";
-			camera.orthographic = true;
 			camera.orthographicSize = Size;
 			camera.aspect = Aspect;
 			camera.transform.position = new Vector3(0, 0, -10);

@@ -6,10 +6,10 @@ namespace UnityEngine
     public enum SystemLanguage
     {
         ChineseSimplified, English, French, German, Italian, Japanese, Korean, Polish, Portuguese, Romanian,
-        Russian, Spanish, Unknown
+        Russian, Spanish
     }
 
-    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
+    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, LinuxPlayer, Android }
 
     public static class Application
     {

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine's player loop: object registry, lifecycle messages, frames, coroutines,
-// destroys, Instantiate and assets. Host-facing (not an engine class); see README.
+// Stand-in for the Unity engine's player loop (object registry, lifecycle, frames, coroutines, destroys, Instantiate, assets); host-facing, see README.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +15,6 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<(Object obj, double due)> pendingDestroys = new List<(Object, double)>();
         internal static int suppressWake;
-        internal static bool inFrame;
         internal static long frameCount;
 
         public static bool QuitRequested { get; internal set; }
@@ -36,7 +34,6 @@ namespace UnityEngine
             coroutines.Clear();
             pendingDestroys.Clear();
             suppressWake = 0;
-            inFrame = false;
             frameCount = 0;
             QuitRequested = false;
             ExceptionCount = 0;
@@ -49,10 +46,10 @@ namespace UnityEngine
             Raise(Resetting);
         }
 
-        // One frame: clock, Start, Update, coroutines, Updated, LateUpdate, end-of-frame destroys, then a pending load.
+        // One frame: a pending load, clock, Start, Update, coroutines, Updated, LateUpdate, end-of-frame destroys.
         public static void Frame(float deltaTime)
         {
-            inFrame = true;
+            SceneManager.RunPendingLoad();
             frameCount++;
             Time.Advance(deltaTime);
             Input.BeginFrame();
@@ -78,10 +75,8 @@ namespace UnityEngine
             }
             finally
             {
-                inFrame = false;
                 Input.EndFrame();
             }
-            SceneManager.RunPendingLoad();
         }
 
         // Sends a message (OnApplicationPause with true/false, for example) to every script of every active object.
@@ -395,7 +390,7 @@ namespace UnityEngine
             foreach (var f in Fields(type)) f.SetValue(to, CopyValue(f.GetValue(from), map));
         }
 
-        // Arrays and lists are copied, serializable classes copied deep, references to objects of the
+        // Arrays, lists and dictionaries are copied, the game's serializable classes copied deep, references to objects of the
         // copied hierarchy pointed at their copies; anything else is kept as it is.
         static object CopyValue(object v, Dictionary<object, object> map)
         {
@@ -418,7 +413,14 @@ namespace UnityEngine
                 foreach (var item in src) nl.Add(CopyValue(item, map));
                 return nl;
             }
-            if (type.IsDefined(typeof(SerializableAttribute), false) && !(v is IEnumerable) || v is UnityEngine.Events.UnityEventBase)
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+            {
+                var nd = (IDictionary)Activator.CreateInstance(type);
+                map[v] = nd;
+                foreach (DictionaryEntry e in (IDictionary)v) nd[e.Key] = CopyValue(e.Value, map);
+                return nd;
+            }
+            if (type.IsDefined(typeof(SerializableAttribute), false) && !(type.Namespace ?? "").StartsWith("System"))
             {
                 var n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
                 map[v] = n;

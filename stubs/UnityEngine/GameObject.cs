@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's GameObject (the engine is not rebuilt; see README).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -34,9 +33,6 @@ namespace UnityEngine
             components.Add(c);
             EngineLoop.components.Add(c);
         }
-
-        // In the scene: not destroyed and not an asset (a prefab kept by the host).
-        internal bool InScene => !destroyed && !transform.root.gameObject.isAsset;
 
         public bool activeSelf => active;
         public bool activeInHierarchy

@@ -30,6 +30,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize { get; set; } = 5f;
+        public bool orthographic { get; set; } = true;
         float? aspectSet;
         public float aspect { get => aspectSet ?? (float)Screen.width / Screen.height; set => aspectSet = value; }
 
@@ -66,7 +67,6 @@ namespace UnityEngine
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         public string CurrentState { get; private set; } = "";
         public void Play(string stateName) => CurrentState = stateName;
-        public void Play(string stateName, int layer) => CurrentState = stateName;
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
     }
@@ -82,16 +82,17 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
+        public bool isPlaying { get; private set; }
         public AudioClip LastPlayed { get; private set; }
         public int PlayCount { get; private set; }
 
         public void Play()
         {
+            isPlaying = clip != null;
             if (clip != null) { LastPlayed = clip; PlayCount++; }
         }
-        public void Stop() { }
-        public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
-        public void PlayOneShot(AudioClip c, float volumeScale)
+        public void Stop() => isPlaying = false;
+        public void PlayOneShot(AudioClip c)
         {
             if (c == null) return;
             LastPlayed = c;

@@ -46,9 +46,6 @@ namespace UnityEngine
         {
             foreach (var c in EngineLoop.components.ToArray())
                 if (type.IsInstanceOfType(c) && !c.destroyed && c.gameObject.activeInHierarchy) return c;
-            if (type.IsAssignableFrom(typeof(GameObject)))
-                foreach (var g in EngineLoop.objects.ToArray())
-                    if (g.activeInHierarchy) return g;
             return null;
         }
     }

@@ -49,11 +49,12 @@ namespace UnityEngine.SceneManagement
             Request(sceneBuildIndex);
         }
 
-        // During a frame (or a load) the load waits for the end of it; outside one it happens at once.
+        // The first scene loads at once; later loads wait for the start of the next frame, so the frame that
+        // asked for one is still shown.
         static void Request(int index)
         {
             pending = index;
-            if (!EngineLoop.inFrame && !loading) RunPendingLoad();
+            if (active.buildIndex < 0 && !loading) RunPendingLoad();
         }
 
         internal static void RunPendingLoad()
