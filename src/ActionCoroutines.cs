@@ -3,11 +3,9 @@ using System.Collections;
 
 public class ActionCoroutines : MonoBehaviour {
 
-	PetManager petManager;
 	IndicatorManager indicatorManager;
 
 	void Awake(){
-		petManager = GetComponent<PetManager> ();
 		indicatorManager = GetComponent<IndicatorManager> ();
 	}
 
@@ -48,37 +46,30 @@ public class ActionCoroutines : MonoBehaviour {
 	}
 
 	public IEnumerator HealingCoroutine(){
-		Pet pet = GameData.instance.pet;
-		pet.state = Pet.enState.healing;
-		indicatorManager.healContainer.SetActive (true);
-		yield return new WaitForSeconds (pet.actionTimeSec);
-
-		pet.sick = 0;
-		pet.AddHealth (50);
-		indicatorManager.healContainer.SetActive (false);
-		indicatorManager.sicknessIndicator.SetActive (false);
-		BackToIdle ();
+		return CareCoroutine (Pet.enState.healing, indicatorManager.healContainer, pet => {
+			pet.sick = 0;
+			pet.AddHealth (50);
+			indicatorManager.sicknessIndicator.SetActive (false);
+		});
 	}
 
 	public IEnumerator CleaningCoroutine(){
-		Pet pet = GameData.instance.pet;
-		pet.state = Pet.enState.cleaning;
-		indicatorManager.cleanContainer.SetActive (true);
-		yield return new WaitForSeconds (pet.actionTimeSec);
-
-		pet.poopOnScreen = 0;
-		indicatorManager.cleanContainer.SetActive (false);
-		BackToIdle ();
+		return CareCoroutine (Pet.enState.cleaning, indicatorManager.cleanContainer, pet => pet.poopOnScreen = 0);
 	}
 
 	public IEnumerator BathingCoroutine(){
+		return CareCoroutine (Pet.enState.bathing, indicatorManager.bathContainer, pet => pet.stinkOnScreen = 0);
+	}
+
+	// Shows the care while its animation plays, then applies it.
+	IEnumerator CareCoroutine(Pet.enState state, GameObject container, System.Action<Pet> apply){
 		Pet pet = GameData.instance.pet;
-		pet.state = Pet.enState.bathing;
-		indicatorManager.bathContainer.SetActive (true);
+		pet.state = state;
+		container.SetActive (true);
 		yield return new WaitForSeconds (pet.actionTimeSec);
 
-		pet.stinkOnScreen = 0;
-		indicatorManager.bathContainer.SetActive (false);
+		apply (pet);
+		container.SetActive (false);
 		BackToIdle ();
 	}
 

@@ -14,11 +14,14 @@ public class CareTests : Play
 	public void FeedingPaysAndAppliesWhatThePanelShows()
 	{
 		Born();
+		Pet.favoriteFood = "woman";
+		Do("click foodButton", "click womanFood", "click foodPanelClose");
+		Assert.Equal("woman", Object.FindObjectOfType<UIManager>().womanButton.sprite.name);
 		Pet.favoriteFood = "fish";
 		int coins = GameData.instance.coins, hunger = Pet.hungerBar, happiness = Pet.happinessBar;
 		Do("click foodButton");
 		Assert.True(Shown("fishFav"));
-		Assert.False(Shown("tritonFav"));
+		Assert.False(Shown("womanFav"));
 		Do("click fishFood");
 		Assert.Equal("+20", TextOf("foodHungerText"));
 		Assert.Equal("+10", TextOf("foodHappinessText"));
@@ -150,6 +153,11 @@ public class CareTests : Play
 		Do("click witness1", "click reviveButton");
 		Assert.True(Shown("noMoneyPanel"));
 		Assert.Equal(0, Pet.witnessStatus[1]);
+
+		Pet.witnessStatus = new int[10];
+		Pet.UpdateWitnessAliveCounter();
+		Do("wait 0.1");
+		Assert.Equal("0%", TextOf("witnessValue"));
 	}
 
 	[Fact]
@@ -179,6 +187,7 @@ public class CareTests : Play
 	{
 		Born();
 		Do("click inventoryButton", "click skinButton", "click skinNext");
+		Assert.Equal("skinBtnActive", GameObject.Find("skinButton").GetComponent<Image>().sprite.name);
 		Assert.Equal("300", TextOf("costSkin"));
 		Do("click skinNext");
 		Assert.Equal("Need L1", TextOf("levelToUnlock"));
@@ -275,6 +284,14 @@ public class CareTests : Play
 		Do("quit");
 		Start();
 		Assert.False(Shown("rewardPanel"));
+
+		// Fewer than 20000 followers still earn 100 pieces.
+		PlayerPrefs.DeleteKey("reward");
+		PlayerPrefs.SetInt("population", 3000);
+		Start();
+		coins = GameData.instance.coins;
+		Do("click rewardAccept");
+		Assert.Equal(coins + 100, GameData.instance.coins);
 	}
 
 	[Fact]
@@ -315,6 +332,12 @@ public class CareTests : Play
 			Pet.MoodLogic();
 			Assert.Equal(mood, Pet.moodState);
 		}
+
+		var ui = Object.FindObjectOfType<UIManager>();
+		(Pet.sick, Pet.poopOnScreen, Pet.stinkOnScreen, Pet.weight) = (0, 0, 0, 100);
+		Assert.Equal("healthy", ui.HealthStatus());
+		(Pet.stinkOnScreen, Pet.weight) = (1, 10);
+		Assert.Equal("stinky,skinny", ui.HealthStatus());
 
 		// The follower eaten is the first alive from the hunger's last digit on.
 		Pet.hungerBar = 13;
