@@ -78,6 +78,8 @@ namespace Host
 			BuildPanels(game, ui, language, petManager, mainGameManager, skins);
 
 			Fill(indicators, indicators.transform);
+			foreach (var care in new[] { indicators.healContainer, indicators.cleanContainer, indicators.bathContainer })
+				Add<ParticleLogic>("particles", care.transform);
 			Fill(petManager, petManager.transform);
 			Fill(ui, ui.transform);
 			Fill(language, ui.transform);
@@ -181,6 +183,7 @@ namespace Host
 			(ui.destroyCitiesButton, ui.nightmareButton, ui.praysButton, ui.sinkBoatButton) = (activities[0].GetComponent<Image>(), activities[1].GetComponent<Image>(), activities[2].GetComponent<Image>(), activities[3].GetComponent<Image>());
 
 			ui.miniGamesContainer = Obj("miniGamesContainer", game, false);
+			ui.miniGamesContainer.AddComponent<AutoGridLayout>();
 			var games = new Image[MiniGames.Length];
 			for (int i = 0; i < MiniGames.Length; i++)
 			{

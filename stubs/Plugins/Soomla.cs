@@ -52,15 +52,6 @@ namespace Soomla.Store
 		public PurchaseWithMarket(string productId, double price) { MarketItem = new MarketItem(productId, price); }
 	}
 
-	/// <summary>Bought with an amount of another item (a currency) kept in the inventory.</summary>
-	public class PurchaseWithVirtualItem : PurchaseType
-	{
-		public readonly string TargetItemId;
-		public readonly int Amount;
-
-		public PurchaseWithVirtualItem(string targetItemId, int amount) { TargetItemId = targetItemId; Amount = amount; }
-	}
-
 	public abstract class PurchasableVirtualItem : VirtualItem
 	{
 		public readonly PurchaseType PurchaseType;
@@ -87,11 +78,6 @@ namespace Soomla.Store
 	public class LifetimeVG : VirtualGood
 	{
 		public LifetimeVG(string name, string description, string itemId, PurchaseType purchaseType) : base(name, description, itemId, purchaseType) { }
-	}
-
-	public class SingleUseVG : VirtualGood
-	{
-		public SingleUseVG(string name, string description, string itemId, PurchaseType purchaseType) : base(name, description, itemId, purchaseType) { }
 	}
 
 	public class VirtualCategory
@@ -197,16 +183,6 @@ namespace Soomla.Store
 					StoreInventory.GiveItem(good.ItemId, 1);
 		}
 
-		/// <summary>For tests: forgets the assets, balances, pending purchases and event handlers, and puts back the unpaid billing.
-		/// Needs no engine frame. EngineLoop.Reset (a new run of the game) does the same but keeps the billing, which is the phone's.</summary>
-		public static void Reset()
-		{
-			Forget();
-			StoreInventory.Clear();
-			StoreEvents.Clear();
-			Billing = new UnpaidBilling();
-		}
-
 		static SoomlaStore() { UnityEngine.EngineLoop.Resetting += Forget; }
 
 		static void Forget() { Assets = null; Items.Clear(); }
@@ -223,20 +199,10 @@ namespace Soomla.Store
 			throw new ArgumentException("SOOMLA: no purchasable item with id '" + itemId + "'");
 		}
 
-		/// <summary>Market item: started now, paid or cancelled on the next engine frame. Virtual price: paid at once from the balances.</summary>
+		/// <summary>Started now, paid or cancelled on the next engine frame.</summary>
 		public static void BuyItem(string itemId, string payload = "")
 		{
 			var item = Purchasable(itemId);
-			if (item.PurchaseType is PurchaseWithVirtualItem price)
-			{
-				if (GetItemBalance(price.TargetItemId) < price.Amount)
-					throw new InvalidOperationException("SOOMLA: not enough '" + price.TargetItemId + "' to buy '" + itemId + "'");
-				StoreEvents.ItemPurchaseStarted(item);
-				TakeItem(price.TargetItemId, price.Amount);
-				GiveItem(itemId, 1);
-				StoreEvents.ItemPurchased(item, payload);
-				return;
-			}
 			string productId = ((PurchaseWithMarket)item.PurchaseType).MarketItem.ProductId;
 			StoreEvents.ItemPurchaseStarted(item);
 			StoreEvents.MarketPurchaseStarted(item);
