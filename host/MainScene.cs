@@ -24,20 +24,6 @@ namespace Host
 		static readonly string[] MiniGames = { "RogueLike", "Bouncy", "Stick", "Lock", "BrickUp", "Circle" };
 		static readonly string[] Languages = { "English", "Spanish", "Romanian", "Polish", "German", "ChineseSimplified",
 			"French", "Portuguese", "Italian", "Russian", "Japanese" };
-		// The English texts the scene holds; LanguageManager replaces them for the other languages.
-		static readonly (string field, string text)[] EnglishTexts = {
-			("startGamePanelText", "The stars have aligned again and, thanks to the prayers of his witnesses, you can wake the great Cthulhu from his tomb to go on ruling the earth. The more witnesses alive, the faster he evolves. If you don't look after him he gets furious and eats them one by one."),
-			("startGamePanelButton", "INVOKE"), ("witnessPanelTitle", "Witnesses of Cthulhu"), ("achievementsPanelText", "Coming soon!"),
-			("removeAdsBtnEnabledText", "REMOVE \n ADS"), ("removeAdsBtnDisabledText", "ADS \n REMOVED"), ("restorePurchaseText", "RESTORE PURCHASE"),
-			("lenguagePanelTitleText", "Language"), ("helpPanelTitleText", "Help link"), ("helpPanelText", "Visit the web from the button"),
-			("aboutPanelText", "We hope you enjoy this game as when you were a child. Please look after Cthulhu, Lovecraft is watching you."),
-			("settingsPanelTitleText", "Settings"), ("resetGameTitleText", "Deep Sleep"),
-			("resetGamePanelText", "Use it only if you can't look after Cthulhu. The game freezes until you open it again"),
-			("waitForConnectionPanelTitleText", "One moment please"), ("waitForConnectionPanelText", "Connecting to the store..."),
-			("purchaseFailedPanelTitleText", "Purchase failed"), ("purchaseFailedPanelText", "Please try again later"),
-			("thanksForPurchasePanelTitleText", "Thanks!"), ("thanksForPurchasePanelText", "For your support"),
-			("loadingPanelText", "Loading..."), ("noMoneyPanelText", "Sorry! You don't have enough pieces, get more playing mini games"),
-			("buyWitnessPanelText", "Revive") };
 
 		public static void Build()
 		{
@@ -84,8 +70,6 @@ namespace Host
 			Fill(ui, ui.transform);
 			Fill(language, ui.transform);
 			Fill(skins, language.SelectSkinPanel.transform);
-			foreach (var (field, text) in EnglishTexts)
-				((Text)typeof(LanguageManager).GetField(field).GetValue(language)).text = text;
 		}
 
 		static void BuildWorld(Transform game, PetManager petManager, IndicatorManager indicators)

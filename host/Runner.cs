@@ -63,26 +63,30 @@ namespace Host
 			{
 				case "click":
 					var button = Find(arg)?.GetComponent<Button>();
-					if (button == null)
-						Console.WriteLine("no button shown: " + arg);
-					else if (!button.interactable)
-						Console.WriteLine("not interactable: " + arg);
-					else
-						button.onClick.Invoke();
+					if (button == null || !button.interactable)
+					{
+						Console.WriteLine((button == null ? "no button shown: " : "not interactable: ") + arg);
+						return;
+					}
+					button.onClick.Invoke();
 					break;
 				case "type":
 					var input = Find(arg)?.GetComponent<InputField>();
 					if (input == null)
+					{
 						Console.WriteLine("no input shown: " + arg);
-					else
-						input.text = words.Length > 2 ? words[2] : "";
+						return;
+					}
+					input.text = words.Length > 2 ? words[2] : "";
 					break;
 				case "toggle":
 					var toggle = Find(arg)?.GetComponent<Toggle>();
 					if (toggle == null || words.Length < 3 || (words[2] != "on" && words[2] != "off"))
+					{
 						Console.WriteLine("usage: toggle <shown toggle> on|off");
-					else
-						toggle.isOn = words[2] == "on";
+						return;
+					}
+					toggle.isOn = words[2] == "on";
 					break;
 				case "tap":
 					var target = Find(arg);

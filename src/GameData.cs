@@ -182,7 +182,7 @@ public class GameData : MonoBehaviour
             }
             else
             {
-                PlayerPrefs.SetInt("state", (int)Pet.enState.none);
+                PlayerPrefs.SetInt("state", (int)Pet.enState.idle);
             }
 
             PlayerPrefs.SetString("timeLapseOff", System.DateTime.Now.ToBinary().ToString());

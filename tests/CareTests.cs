@@ -218,6 +218,9 @@ public class CareTests : Play
 		Pet.hungerBar = 1;
 		Do("pause");
 		Assert.Contains(AndroidNotifications.Scheduled, n => n.Title == "¡Tengo hambre!");
+
+		Do("resume", "click inventoryButton", "click languageButton", "click langEnglish");
+		Assert.Equal("Settings", Object.FindObjectOfType<LanguageManager>().settingsPanelTitleText.text);
 	}
 
 	[Fact]

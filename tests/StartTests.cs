@@ -67,6 +67,8 @@ public class StartTests : Play
 		Assert.Equal("Dagon", Pet.namePet);
 		Assert.InRange(Pet.hungerBar, hunger - 15, hunger - 14);
 		Assert.True(Shown("Infancy(Clone)"));
+		Do("click foodButton", "click fishFood", "click foodConfirm");
+		Assert.Equal(Pet.enState.eating, Pet.state);
 
 		Do("pause");
 		Assert.Contains(AndroidNotifications.Scheduled, n => n.Title == LanguageManager.HUNGRY);
