@@ -27,9 +27,7 @@ namespace Host
 
 		public static void Build()
 		{
-			var camera = Add<Camera>("Main Camera");
-			camera.orthographicSize = 5;
-			camera.transform.position = new Vector3(0, 0, -10);
+			MainCamera(5, 0.5625f);
 
 			var gameData = Add<GameData>("GameData");
 			var pet = Add<Pet>("Pet", gameData.transform);

@@ -21,6 +21,17 @@ namespace Host
 			return Obj(name, parent, active).AddComponent<T>();
 		}
 
+		// The camera the scene's world objects are seen through, 10 units in front of them.
+		public static Camera MainCamera(float size, float aspect)
+		{
+			var camera = Add<Camera>("Main Camera");
+			camera.tag = "MainCamera";
+			camera.orthographicSize = size;
+			camera.aspect = aspect;
+			camera.transform.position = new Vector3(0, 0, -10);
+			return camera;
+		}
+
 		public static Text Text(string name, Transform parent, string text = "")
 		{
 			var t = Add<Text>(name, parent);

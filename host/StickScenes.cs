@@ -18,14 +18,14 @@ namespace Host
 
 		public static void Empty()
 		{
-			MainCamera();
+			Scene.MainCamera(Size, Aspect);
 			var empty = Scene.Add<EmptyScene>("EmptyScene");
 			empty.loadingText = Scene.Text("loadingText", empty.transform);
 		}
 
 		public static void Stick()
 		{
-			MainCamera();
+			Scene.MainCamera(Size, Aspect);
 			var title = Scene.Add<TitleUI>("TitleUI");
 			Scene.Text("title", title.transform, "Stick");
 			title.playButton = Scene.Button("playButton", title.transform, null);
@@ -39,18 +39,18 @@ namespace Host
 			var manager = Scene.Add<GameManager>("GameManager");
 			var sound = manager.gameObject.AddComponent<SoundManager>();
 			sound.mySources = manager.gameObject.AddComponent<AudioSource>();
-			sound.clickSound = Clip("click");
-			sound.gameOverSound = Clip("gameOver");
-			sound.fallSound = Clip("fall");
-			sound.deadSound = Clip("dead");
-			sound.scoreSound = Clip("score");
-			sound.growSound = Clip("grow");
-			sound.landingSound = Clip("landing");
+			sound.clickSound = new AudioClip("click");
+			sound.gameOverSound = new AudioClip("gameOver");
+			sound.fallSound = new AudioClip("fall");
+			sound.deadSound = new AudioClip("dead");
+			sound.scoreSound = new AudioClip("score");
+			sound.growSound = new AudioClip("grow");
+			sound.landingSound = new AudioClip("landing");
 		}
 
 		public static void Game()
 		{
-			MainCamera();
+			Scene.MainCamera(Size, Aspect);
 
 			var standObject = Scene.Obj("Stand");
 			standObject.transform.position = new Vector3(0, StandTop - 2f, 0);
@@ -99,18 +99,5 @@ namespace Host
 			onClick.player = player;
 		}
 
-		static void MainCamera()
-		{
-			var camera = Scene.Add<Camera>("Main Camera");
-			camera.tag = "MainCamera";
-			camera.orthographicSize = Size;
-			camera.aspect = Aspect;
-			camera.transform.position = new Vector3(0, 0, -10);
-		}
-
-		static AudioClip Clip(string name)
-		{
-			return new AudioClip(name);
-		}
 	}
 }

@@ -10,15 +10,6 @@ namespace Area730.Notifications
 		public string Title { get; internal set; }
 		public string Text { get; internal set; }
 		public long DelayMs { get; internal set; }
-		public string Ticker { get; internal set; }
-		public bool AlertOnlyOnce { get; internal set; }
-		public bool Repeating { get; internal set; }
-		public long IntervalMs { get; internal set; }
-		public bool AutoCancel { get; internal set; }
-		public string Sound { get; internal set; }
-		public string Color { get; internal set; }
-
-		internal Notification Copy() => (Notification)MemberwiseClone();
 	}
 
 	public class NotificationBuilder
@@ -27,16 +18,17 @@ namespace Area730.Notifications
 
 		public NotificationBuilder(int id, string title, string body) { n = new Notification { Id = id, Title = title, Text = body }; }
 
-		public NotificationBuilder setTicker(string ticker) { n.Ticker = ticker; return this; }
-		public NotificationBuilder setAlertOnlyOnce(bool once) { n.AlertOnlyOnce = once; return this; }
+		// The phone's look and repeat settings: nothing here shows or repeats a notification.
+		public NotificationBuilder setTicker(string ticker) => this;
+		public NotificationBuilder setAlertOnlyOnce(bool once) => this;
 		public NotificationBuilder setDelay(long milliseconds) { n.DelayMs = milliseconds; return this; }
-		public NotificationBuilder setRepeating(bool repeating) { n.Repeating = repeating; return this; }
-		public NotificationBuilder setAutoCancel(bool autoCancel) { n.AutoCancel = autoCancel; return this; }
-		public NotificationBuilder setSound(string sound) { n.Sound = sound; return this; }
-		public NotificationBuilder setInterval(long milliseconds) { n.IntervalMs = milliseconds; return this; }
-		public NotificationBuilder setColor(string color) { n.Color = color; return this; }
+		public NotificationBuilder setRepeating(bool repeating) => this;
+		public NotificationBuilder setAutoCancel(bool autoCancel) => this;
+		public NotificationBuilder setSound(string sound) => this;
+		public NotificationBuilder setInterval(long milliseconds) => this;
+		public NotificationBuilder setColor(string color) => this;
 
-		public Notification build() => n.Copy();
+		public Notification build() => n;
 	}
 
 	public static class AndroidNotifications

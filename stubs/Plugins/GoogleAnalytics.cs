@@ -9,14 +9,12 @@ public class GoogleAnalyticsV4
 	/// <summary>The screen names logged, oldest first.</summary>
 	public readonly List<string> Screens = new List<string>();
 
-	public bool InSession { get; private set; }
+	// A new run of the game (EngineLoop.Reset) starts with no screens logged.
+	static GoogleAnalyticsV4() { UnityEngine.EngineLoop.Resetting += () => instance.Screens.Clear(); }
 
-	// A new run of the game (EngineLoop.Reset) starts with no screens logged and no session.
-	static GoogleAnalyticsV4() { UnityEngine.EngineLoop.Resetting += () => { instance.Screens.Clear(); instance.InSession = false; }; }
+	public void StartSession() { }
 
-	public void StartSession() { InSession = true; }
-
-	public void StopSession() { InSession = false; }
+	public void StopSession() { }
 
 	public void LogScreen(AppViewHitBuilder builder)
 	{

@@ -18,8 +18,6 @@ namespace UnityEngine
         internal static long frameCount;
 
         public static bool QuitRequested { get; internal set; }
-        // Exceptions thrown by game code that the engine caught and logged (Unity carries on after them).
-        public static int ExceptionCount { get; private set; }
         // Raised once a frame after Update and the coroutines, before LateUpdate (DOTween and plug-ins hook here).
         public static event Action Updated;
         // Raised by Reset, for stand-ins that keep their own state (DOTween, plug-ins).
@@ -36,7 +34,6 @@ namespace UnityEngine
             suppressWake = 0;
             frameCount = 0;
             QuitRequested = false;
-            ExceptionCount = 0;
             Time.Reset();
             Input.Reset();
             SceneManager.ResetState();
@@ -188,7 +185,6 @@ namespace UnityEngine
 
         internal static void Report(Exception e)
         {
-            ExceptionCount++;
             Debug.LogError(e.ToString());
         }
 

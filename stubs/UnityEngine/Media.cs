@@ -76,27 +76,19 @@ namespace UnityEngine
         public static float volume { get; set; } = 1f;
     }
 
-    // Keeps what it played: the last clip and how many plays.
+    // Keeps the last clip it played.
     public class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool isPlaying { get; private set; }
         public AudioClip LastPlayed { get; private set; }
-        public int PlayCount { get; private set; }
 
-        public void Play()
-        {
-            isPlaying = clip != null;
-            if (clip != null) { LastPlayed = clip; PlayCount++; }
-        }
-        public void Stop() => isPlaying = false;
+        public void Play() => PlayOneShot(clip);
+        public void Stop() { }
         public void PlayOneShot(AudioClip c)
         {
-            if (c == null) return;
-            LastPlayed = c;
-            PlayCount++;
+            if (c != null) LastPlayed = c;
         }
     }
 
