@@ -7,12 +7,11 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
+    public enum RotateMode { Fast }
 
     public abstract class Tween
     {
         internal TweenCallback onComplete;
-        public bool IsComplete { get; internal set; }
     }
 
     // Moves a transform's value from where it was when the tween was made to the end value, linearly
@@ -43,40 +42,29 @@ namespace DG.Tweening
         }
 
         public static Tweener DOMoveX(this Transform target, float endValue, float duration, bool snapping = false)
-        {
-            float from = target.position.x;
-            return TweenManager.Add(target, duration, f =>
-            {
-                var p = target.position;
-                target.position = new Vector3(Snap(f >= 1f ? endValue : Mathf.Lerp(from, endValue, f), snapping), p.y, p.z);
-            });
-        }
+            => MoveAxis(target, true, endValue, duration, snapping);
 
         public static Tweener DOMoveY(this Transform target, float endValue, float duration, bool snapping = false)
+            => MoveAxis(target, false, endValue, duration, snapping);
+
+        // Moves one axis (x, else y) and leaves the others where they are at each step.
+        static Tweener MoveAxis(Transform target, bool x, float endValue, float duration, bool snapping)
         {
-            float from = target.position.y;
+            float from = x ? target.position.x : target.position.y;
             return TweenManager.Add(target, duration, f =>
             {
                 var p = target.position;
-                target.position = new Vector3(p.x, Snap(f >= 1f ? endValue : Mathf.Lerp(from, endValue, f), snapping), p.z);
+                float v = Snap(f >= 1f ? endValue : Mathf.Lerp(from, endValue, f), snapping);
+                target.position = x ? new Vector3(v, p.y, p.z) : new Vector3(p.x, v, p.z);
             });
         }
 
-        // Fast turns each axis the short way to the end angles; FastBeyond360 goes the literal way; the Add modes add them.
+        // Fast: each axis turns the short way to the end angles.
         public static Tweener DORotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
         {
             var from = target.eulerAngles;
-            Vector3 by;
-            switch (mode)
-            {
-                case RotateMode.Fast:
-                    by = new Vector3(Mathf.DeltaAngle(from.x, endValue.x), Mathf.DeltaAngle(from.y, endValue.y), Mathf.DeltaAngle(from.z, endValue.z));
-                    break;
-                case RotateMode.FastBeyond360: by = endValue - from; break;
-                default: by = endValue; break;
-            }
-            var to = mode == RotateMode.Fast || mode == RotateMode.FastBeyond360 ? endValue : from + by;
-            return TweenManager.Add(target, duration, f => target.eulerAngles = f >= 1f ? to : from + by * f);
+            var by = new Vector3(Mathf.DeltaAngle(from.x, endValue.x), Mathf.DeltaAngle(from.y, endValue.y), Mathf.DeltaAngle(from.z, endValue.z));
+            return TweenManager.Add(target, duration, f => target.eulerAngles = f >= 1f ? endValue : from + by * f);
         }
 
         static float Snap(float v, bool snapping) => snapping ? Mathf.Round(v) : v;
@@ -114,7 +102,6 @@ namespace DG.Tweening
                     t.apply(done ? 1f : (float)(elapsed / t.duration));
                     if (!done) continue;
                     tweens.Remove(t);
-                    t.IsComplete = true;
                     t.onComplete?.Invoke();
                 }
                 catch (Exception e)
