@@ -33,6 +33,7 @@ public class SkinSelectorManager : MonoBehaviour {
 	public void SkinInit()
 	{
 		_pet = GameData.instance.pet;
+		DestroyImmediate (ActualPetObject);
 
 		evolutionsMax = evolutions.Length - 1;
 		totalSkins = skins.Length;

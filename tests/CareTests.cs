@@ -236,6 +236,7 @@ public class CareTests : Play
 		Do("click resetGameButton", "wait 5");
 		Assert.Equal(10, Pet.hungerBar);
 		Assert.Equal("Cthulhu", Pet.namePet);
+		Assert.Equal(1, GameObject.Find("evolutionContainer").transform.childCount + GameObject.Find("SkinContainer").transform.childCount);
 
 		int hunger = Pet.hungerBar = 50;
 		Do("click infoButton", "click settingsButton", "click deepSleepButton", "click deepSleepConfirm");
