@@ -49,7 +49,6 @@ public class ActionCoroutines : MonoBehaviour {
 		return CareCoroutine (Pet.enState.healing, indicatorManager.healContainer, pet => {
 			pet.sick = 0;
 			pet.AddHealth (50);
-			indicatorManager.sicknessIndicator.SetActive (false);
 		});
 	}
 

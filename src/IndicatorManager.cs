@@ -92,6 +92,8 @@ public class IndicatorManager : MonoBehaviour {
 		}
 		if (pet.sick == 1 && sicknessIndicator.activeSelf != true) {
 			sicknessIndicator.SetActive (true);
+		}else if(pet.sick == 0 && sicknessIndicator.activeSelf != false){
+			sicknessIndicator.SetActive (false);
 		}
 
 		if (pet.weight > pet.weightHigh || pet.weight < pet.weightLow) {

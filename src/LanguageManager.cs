@@ -470,7 +470,7 @@ public class LanguageManager : MonoBehaviour
                 rewardPanelString = "Cthulhu acceptă doar 10 adepți, pe ceilalți # îi schimbă cu # monede";
                 startGamePanelText.text = "Stelele s-au adunat încă o dată la rugăciunile adepților, și astfel, îl puteți scoate pe Mărețul Cthulhu din propriul mormânt pentru a-și continua domnia. Cu cât are mai mulți adepți, cu atât va crește mai repede. Iar dacă nu vei avea grijă de El, se va enerva și îi va mănâncă pe toți, unul câte unul";
                 startGamePanelButton.text = ("Invocă.").ToUpper();
-                witnessPanelTitle.text = "Testigos de Cthulhu";
+                witnessPanelTitle.text = "Adepții lui Cthulhu";
                 witnessPanelString = "Cu cât are mai mulți adepți, cu atât evoluează mai repede. Atunci când Cthulhu îl mănâncă pe unul dintre ei, îl puteți reînvia. Rugăciunile lor sunt la ";
                 achievementsPanelText.text = "În curând";
                 removeAdsBtnEnabledText.text = ("Îndepărtează \n reclamele").ToUpper();
@@ -483,7 +483,7 @@ public class LanguageManager : MonoBehaviour
                 settingsPanelTitleText.text = "Setări";
                 resetGameTitleText.text = "Deep Sleep";
                 resetGamePanelText.text = "Folosiți această opțiune doar dacă nu puteți avea grijă de Cthulhu pentru o perioadă de timp. Jocul va fi înghețat și va reporni la starea inițială când veți deschide aplicația";
-                waitForConnectionPanelTitleText.text = "Un momento por favor";
+                waitForConnectionPanelTitleText.text = "Un moment, vă rog";
                 waitForConnectionPanelText.text = "Un moment: conectare la magazin...";
                 purchaseFailedPanelTitleText.text = "Tranzacție eșuată";
                 purchaseFailedPanelText.text = "Vă rugăm să încercați mai târziu, mulțumim!";
@@ -585,7 +585,7 @@ public class LanguageManager : MonoBehaviour
                 break;
             case "German":
                 langIndex = 4;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "Cthulhu will nur 10 Zeugen, die übrigen # tauscht er gegen # Münzen";
                 startGamePanelText.text = "Die Sterne reihten sich wieder auf und dank der Gebete seiner Zeugen kannst du den Mächtigen Cthulhu aus seiner Grabstätte heben und ihm helfen die Erde zu regieren. Je mehr Zeugen noch am Leben sind, desto schneller entwickelt er sich. Wenn du dich nicht um ihn kümmerst wird er sauer und frisst sie einen nach dem anderen auf.";
                 startGamePanelButton.text = ("Erwecken").ToUpper();
                 witnessPanelTitle.text = "Cthulhu Witnesses";
@@ -644,7 +644,7 @@ public class LanguageManager : MonoBehaviour
                 break;
             case "ChineseSimplified":
                 langIndex = 5;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "克 苏 鲁 只 要 10 个 信 徒，他 把 其 余 的 # 个 换 成 # 克 币";
                 startGamePanelText.text = "一 万 年 后 , 那 波 神 秘 的 星 星 终 于 到 达 了 那 个 神 秘 的 位 置。 信 徒 们 的 祷 告 使 克 苏 鲁 解 开 了 拉 莱 耶 的 封 印 并 恢 复 了 它 对 地 球 的 主 宰。 当 它 养 活 了 更 多 克 鲁 苏 信 徒，就 进 化 得 更 快。 如 果 你 不 照 料 克 苏 鲁，它 将 会 把 信 徒 们 一 个 一 个 吃 掉";
                 startGamePanelButton.text = ("开始祈祷").ToUpper();
                 witnessPanelTitle.text = "Cthulhu Witnesses";
@@ -703,7 +703,7 @@ public class LanguageManager : MonoBehaviour
                 break;
             case "French":
                 langIndex = 6;
-                rewardPanelString = "Cthulhu veulent seulement 10 témoins, il change l'autre # pour # pièces something like this I guess";
+                rewardPanelString = "Cthulhu veulent seulement 10 témoins, il change l'autre # pour # pièces";
                 startGamePanelText.text = "Les étoiles se sont alignées et grâce aux prières de ses témoins tu peux réveiller le Grand Cthulhu pour qu’il reprenne son règne sur Terre. Garde tes cultistes en vie et il évoluera plus rapidement. Si tu ne prends pas soin de lui, il se met en colère et va les manger un par un.";
                 startGamePanelButton.text = ("invoquer").ToUpper();
                 witnessPanelTitle.text = "Témoins de Cthulhu";
@@ -940,10 +940,10 @@ public class LanguageManager : MonoBehaviour
                 break;
             case "Japanese":
                 langIndex = 10;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "ク ト ゥ ル フ は 召 使 を 10 人 し か 要 り ま せ ん。残 り の # 人 を # コ イ ン と 交 換 し ま す";
                 startGamePanelText.text = "星 が 並 ん で き ま し た。召 使 の 祈 り の か げ 恐 怖 の 最 強 神 ク ト ゥ ル フ が 海 の 奥 に 起 き て 地 球 を 征 服 し に 来 ま す。 生 き て る 召 使 が 多 け れ ば 多 い ほ ど ク ト ゥ ル フ の 進 化 が 早 く な り ま す。 ク ト ゥ ル フ ち ゃ ん の 面 倒 を 見 な い と 召 使 が 食 べ ら れ ま す。";
                 startGamePanelButton.text = ("召喚").ToUpper();
-                witnessPanelTitle.text = "Testigos de Cthulhu";
+                witnessPanelTitle.text = "クトゥルフの召使";
                 witnessPanelString = "生 き て る 召 使 が 多 け れ ば 多 い ほ ど 進 化 が 早 く な り ま す。 ク ト ゥ ル フ は １ 人 食 べ る と 蘇 り ま す。 只 今 の 祈 り 度 は で す";
                 achievementsPanelText.text = "近 日 公 開";
                 removeAdsBtnEnabledText.text = ("広告の表示を停止").ToUpper();

@@ -79,7 +79,7 @@ public class MiniGameLanguageManager : MonoBehaviour
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Sei sicuro di voler chiudere il mini gioco?";
+				areYouSure. text = "Bist du sicher, dass du das Minispiel verlassen willst?";
 			}
 			break;
 		case "ChineseSimplified":

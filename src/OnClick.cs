@@ -26,9 +26,9 @@ public class OnClick : MonoBehaviour {
 							stick.ToScale();
 						}
 					}
-					if (touch.phase == TouchPhase.Ended)
+					if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 					{
-						// Only a release that follows a started grow stops the stick and tips it.
+						// Only a release (or a cancel) that follows a started grow stops the stick and tips it.
 						if (isClicked)
 						{
 							isClicked = false;

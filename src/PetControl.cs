@@ -47,6 +47,7 @@ public class PetControl : MonoBehaviour
         PlayerPrefs.SetInt("isInitializeGame", 1);
         GameData.instance.isFirstTime = false;
         interfaceUpdateData.RefreshData();
+        StartCoroutine(RefreshInterface());
 
     }
 

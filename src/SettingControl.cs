@@ -99,6 +99,7 @@ public class SettingControl : MonoBehaviour {
         }
         else
         {
+            StopCoroutine("EnableButtonCloudSaveCoroutine");
             //Hide THE "enable" save Cloud button, because it should be enabled after login
             enableCloudSaveButton.SetActive(false);
 

@@ -29,7 +29,7 @@ public class ShakeCameraTouch : MonoBehaviour
 
         if (shakeTime > 0)
         {
-            Vector3 shakeCamera = (MainCamera.transform.localPosition + Random.insideUnitSphere * shakeAmount);
+            Vector3 shakeCamera = (new Vector3(x, y, z) + Random.insideUnitSphere * shakeAmount);
             MainCamera.transform.localPosition = new Vector3(shakeCamera.x, shakeCamera.y, z);
             shakeTime -= Time.deltaTime;
 

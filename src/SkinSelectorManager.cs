@@ -117,7 +117,7 @@ public class SkinSelectorManager : MonoBehaviour {
 					LockCharacter.SetActive (false);
 					ConfirmBtn.SetActive (true);
 					LockImage.SetActive (false);
-					levelToUnlock.enabled = true;
+					levelToUnlock.enabled = false;
 					SkinsImages [indexImagePosition].SetActive(true);
 				} else {
 					LockCharacter.SetActive (true);

@@ -140,7 +140,7 @@ public class UIManager : MonoBehaviour
 			// Written before ShowRewardPanel below, so the reward panel is skipped on a first run.
 			PlayerPrefs.SetInt("reward", 1);
 			// startGamePanel
-			GameData.instance.AddCoins(2123456789);
+			GameData.instance.AddCoins(1000);
 			ShowStartGamePanel();
 		}
 

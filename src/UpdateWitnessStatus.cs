@@ -38,12 +38,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness1.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[0];
             witness1.transform.GetChild(2).gameObject.SetActive(true);
+            witness1.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness1.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[0] + " (!)";
             witness1.transform.GetChild(1).gameObject.SetActive(true);
+            witness1.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -51,12 +53,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness2.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[1];
             witness2.transform.GetChild(2).gameObject.SetActive(true);
+            witness2.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness2.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[1] + " (!)";
             witness2.transform.GetChild(1).gameObject.SetActive(true);
+            witness2.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -64,12 +68,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness3.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[2];
             witness3.transform.GetChild(2).gameObject.SetActive(true);
+            witness3.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness3.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[2] + " (!)";
             witness3.transform.GetChild(1).gameObject.SetActive(true);
+            witness3.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -77,12 +83,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness4.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[3];
             witness4.transform.GetChild(2).gameObject.SetActive(true);
+            witness4.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness4.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[3] + " (!)";
             witness4.transform.GetChild(1).gameObject.SetActive(true);
+            witness4.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -90,12 +98,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness5.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[4];
             witness5.transform.GetChild(2).gameObject.SetActive(true);
+            witness5.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness5.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[4] + " (!)";
             witness5.transform.GetChild(1).gameObject.SetActive(true);
+            witness5.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -103,12 +113,14 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness6.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[5];
             witness6.transform.GetChild(2).gameObject.SetActive(true);
+            witness6.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness6.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[5] + " (!)";
             witness6.transform.GetChild(1).gameObject.SetActive(true);
+            witness6.transform.GetChild(2).gameObject.SetActive(false);
 
         }
 
@@ -116,48 +128,56 @@ public class UpdateWitnessStatus : MonoBehaviour {
         {
             witness7.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[6];
             witness7.transform.GetChild(2).gameObject.SetActive(true);
+            witness7.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness7.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[6] + " (!)";
             witness7.transform.GetChild(1).gameObject.SetActive(true);
+            witness7.transform.GetChild(2).gameObject.SetActive(false);
         }
 
         if (GameData.instance.pet.witnessStatus[7] == 1)
         {
             witness8.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[7];
             witness8.transform.GetChild(2).gameObject.SetActive(true);
+            witness8.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness8.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[7] + " (!)";
             witness8.transform.GetChild(1).gameObject.SetActive(true);
+            witness8.transform.GetChild(2).gameObject.SetActive(false);
         }
 
         if (GameData.instance.pet.witnessStatus[8] == 1)
         {
             witness9.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[8];
             witness9.transform.GetChild(2).gameObject.SetActive(true);
+            witness9.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness9.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[8] + " (!)";
             witness9.transform.GetChild(1).gameObject.SetActive(true);
+            witness9.transform.GetChild(2).gameObject.SetActive(false);
         }
 
         if (GameData.instance.pet.witnessStatus[9] == 1)
         {
             witness10.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[9];
             witness10.transform.GetChild(2).gameObject.SetActive(true);
+            witness10.transform.GetChild(1).gameObject.SetActive(false);
 
         }
         else
         {
             witness10.transform.GetChild(0).gameObject.GetComponent<Text>().text = GameData.instance.pet.witness[9] + " (!)";
             witness10.transform.GetChild(1).gameObject.SetActive(true);
+            witness10.transform.GetChild(2).gameObject.SetActive(false);
         }
 
            }

@@ -56,6 +56,9 @@ public class CareTests : Play
 		Do("click foodButton", "click tritonFood", "click foodConfirm");
 		Assert.Equal(Pet.enState.negativeAnswer, Pet.state);
 		Assert.Equal(50, Pet.hungerBar);
+		Assert.True(Shown("sicknessIndicator"));
+		Do("wait 3.5", "click healHeaderButton", "wait 3.5");
+		Assert.False(Shown("sicknessIndicator"));
 	}
 
 	[Fact]

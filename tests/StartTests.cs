@@ -24,6 +24,7 @@ public class StartTests : Play
 		Assert.False(Shown("bornSprite"));
 		Assert.Equal(Pet.enState.idle, Pet.state);
 		Assert.False(GameData.instance.isFirstTime);
+		Assert.Equal(1000, GameData.instance.coins);
 		Assert.True(GameObject.Find("foodButton").GetComponent<Button>().interactable);
 		Assert.NotNull(GameObject.Find("Infancy(Clone)"));
 	}
