@@ -26,14 +26,14 @@ public class AutoGridLayout : GridLayoutGroup
             w = m_Column;
             if (w <= 0)
                 w = 1;
-            h = Mathf.CeilToInt((float)(transform.childCount) / w);
+            h = Mathf.CeilToInt(transform.childCount / w);
         }
         else
         {
             h = m_Row;
             if (h <= 0)
                 h = 1;
-            w = Mathf.CeilToInt((float)(transform.childCount) / h);
+            w = Mathf.CeilToInt(transform.childCount / h);
         }
 
 

@@ -42,121 +42,121 @@ public class MiniGameLanguageManager : MonoBehaviour
 			langIndex = 1;
 			if(paused != null)
 			{
-				paused. text = "Pausado";
+				paused.text = "Pausado";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "¿Estás seguro que quieres salir del mini juego?";
+				areYouSure.text = "¿Estás seguro que quieres salir del mini juego?";
 			}
 			break;
 		case "Romanian":
 			langIndex = 2;
 			if(paused != null)
 			{
-				paused. text = "Pauză";
+				paused.text = "Pauză";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Sunteți sigur că doriți să ieșiți din mini joc?";
+				areYouSure.text = "Sunteți sigur că doriți să ieșiți din mini joc?";
 			}
 			break;
 		case "Polish":
 			langIndex = 3;
 			if(paused != null)
 			{
-				paused. text = "Zatrzymane";
+				paused.text = "Zatrzymane";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Jesteś pewny,że chcesz wyjść z minigry?";
+				areYouSure.text = "Jesteś pewny,że chcesz wyjść z minigry?";
 			}
 			break;
 		case "German":
 			langIndex = 4;
 			if(paused != null)
 			{
-				paused. text = "Pausiert";
+				paused.text = "Pausiert";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Bist du sicher, dass du das Minispiel verlassen willst?";
+				areYouSure.text = "Bist du sicher, dass du das Minispiel verlassen willst?";
 			}
 			break;
 		case "ChineseSimplified":
 			langIndex = 5;
 			if(paused != null)
 			{
-				paused. text = "暂停";
+				paused.text = "暂停";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "你确定要退出小游戏吗！？";
+				areYouSure.text = "你确定要退出小游戏吗！？";
 			}
 			break;
 		case "French":
 			langIndex = 6;
 			if(paused != null)
 			{
-				paused. text = "En pause";
+				paused.text = "En pause";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Veux-tu vraiment quitter le mini game?";
+				areYouSure.text = "Veux-tu vraiment quitter le mini game?";
 			}
 			break;
 		case "Portuguese":
 			langIndex = 7;
 			if(paused != null)
 			{
-				paused. text = "Pausa";
+				paused.text = "Pausa";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Você realmente quer deixar o mini-jogo?";
+				areYouSure.text = "Você realmente quer deixar o mini-jogo?";
 			}
 			break;
 		case "Italian":
 			langIndex = 8;
 			if(paused != null)
 			{
-				paused. text = "Pausa";
+				paused.text = "Pausa";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Sei sicuro di voler chiudere il mini gioco?";
+				areYouSure.text = "Sei sicuro di voler chiudere il mini gioco?";
 			}
 			break;
 		case "Russian":
 			langIndex = 9;
 			if(paused != null)
 			{
-				paused. text = "пауза";
+				paused.text = "пауза";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Вы уверены, что хотите выйти из мини-игруы?";
+				areYouSure.text = "Вы уверены, что хотите выйти из мини-игруы?";
 			}
 			break;
 		case "Japanese":
 			langIndex = 10;
 			if(paused != null)
 			{
-				paused. text = "中断";
+				paused.text = "中断";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "ミ ニ ゲ ー ム が 終 了 に な り ま す。よ ろ し い で し ょ う か。";
+				areYouSure.text = "ミ ニ ゲ ー ム が 終 了 に な り ま す。よ ろ し い で し ょ う か。";
 			}
 			break;
 		default:
 			langIndex = 0;
 			if(paused != null)
 			{
-				paused. text = "Paused";
+				paused.text = "Paused";
 			}
 			if(areYouSure != null)
 			{
-				areYouSure. text = "Are you sure you want to quit the mini game?";
+				areYouSure.text = "Are you sure you want to quit the mini game?";
 			}
 			break;
 		}

@@ -40,7 +40,7 @@ public class PetControl : MonoBehaviour
     	Transform petTransform = GameObject.Find("MainGameControl").transform;
 		GameStartSetup gameSetup = petTransform.GetComponent<GameStartSetup>();
         gameSetup.DisableInterface();
-        _actualPetObject = Instantiate(petBorn, petBorn.transform.position, petBorn.transform.rotation) as GameObject;
+        _actualPetObject = Instantiate(petBorn, petBorn.transform.position, petBorn.transform.rotation);
         _actualPetObject.transform.SetParent(evolutionContainer, false);
 
         //Set first time to false
@@ -64,19 +64,19 @@ public class PetControl : MonoBehaviour
         //If the player want a pet
         if (GameData.instance.pet.isSelectedSomeSkin == 1)
         {
-            _actualPetObject = Instantiate(evolutions[GameData.instance.pet.SelectedSkin], evolutions[GameData.instance.pet.SelectedSkin].transform.position, evolutions[GameData.instance.pet.SelectedSkin].transform.rotation) as GameObject;
+            _actualPetObject = Instantiate(evolutions[GameData.instance.pet.SelectedSkin], evolutions[GameData.instance.pet.SelectedSkin].transform.position, evolutions[GameData.instance.pet.SelectedSkin].transform.rotation);
         }
         //based in the level
         // instantiate the correct GameObject (with his respective level animations)
         else if (pet.level <= petLimit)
         {
-            _actualPetObject = Instantiate(evolutions[pet.level], evolutions[pet.level].transform.position, evolutions[pet.level].transform.rotation) as GameObject;
+            _actualPetObject = Instantiate(evolutions[pet.level], evolutions[pet.level].transform.position, evolutions[pet.level].transform.rotation);
 
         }
         else
         {
             Debug.Log(petLimit);
-            _actualPetObject = Instantiate(evolutions[petLimit], evolutions[petLimit].transform.position, evolutions[petLimit].transform.rotation) as GameObject;
+            _actualPetObject = Instantiate(evolutions[petLimit], evolutions[petLimit].transform.position, evolutions[petLimit].transform.rotation);
 
         }
 

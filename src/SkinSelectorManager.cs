@@ -39,14 +39,14 @@ public class SkinSelectorManager : MonoBehaviour {
 		totalSkins = skins.Length;
 
 		if (GameData.instance.pet.isSelectedSomeSkin == 1) {
-			ActualPetObject = Instantiate (skins [GameData.instance.pet.SelectedSkin], new Vector3(0,0,0), Quaternion.identity) as GameObject;
+			ActualPetObject = Instantiate (skins [GameData.instance.pet.SelectedSkin], new Vector3(0,0,0), Quaternion.identity);
 
 			ActualPetObject.transform.SetParent (SkinContainer);
 		} else {
 			if (_pet.level <= evolutionsMax) {
-				ActualPetObject = Instantiate (evolutions [_pet.level], new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+				ActualPetObject = Instantiate (evolutions [_pet.level], new Vector3 (0, 0, 0), Quaternion.identity);
 			} else {
-				ActualPetObject = Instantiate (evolutions [evolutionsMax], new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+				ActualPetObject = Instantiate (evolutions [evolutionsMax], new Vector3 (0, 0, 0), Quaternion.identity);
 			}
 
 			ActualPetObject.transform.SetParent (evolutionContainer);
@@ -65,7 +65,7 @@ public class SkinSelectorManager : MonoBehaviour {
 			GameData.instance.pet.isSelectedSomeSkin = 1;
 			DestroyImmediate (ActualPetObject);
 
-			ActualPetObject = Instantiate (skins [GameData.instance.pet.SelectedSkin], new Vector3(0,0,0), Quaternion.identity) as GameObject;
+			ActualPetObject = Instantiate (skins [GameData.instance.pet.SelectedSkin], new Vector3(0,0,0), Quaternion.identity);
 			ActualPetObject.transform.SetParent (SkinContainer);
 			animator = ActualPetObject.GetComponent<Animator> ();
 

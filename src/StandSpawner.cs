@@ -20,7 +20,7 @@ public class StandSpawner : MonoBehaviour {
 		screenWidth = 2 * Camera.main.aspect * Camera.main.orthographicSize;
 		float startX = -screenWidth / 2f;
 		Vector3 startPos = new Vector3(startX, stand.transform.position.y, stand.transform.position.z);
-		currentStand = Instantiate(stand, startPos, Quaternion.identity) as GameObject;
+		currentStand = Instantiate(stand, startPos, Quaternion.identity);
 		currentStand.transform.parent = transform;
 
 		nextStand = SpawnStand(0);
@@ -33,7 +33,7 @@ public class StandSpawner : MonoBehaviour {
 		// distance.
 		float x = Random.Range(neareast.position.x + distance, farthest.position.x + distance);
 		Vector3 pos = new Vector3(x, neareast.position.y, neareast.position.z);
-		GameObject spawned = Instantiate(stand, pos, Quaternion.identity) as GameObject;
+		GameObject spawned = Instantiate(stand, pos, Quaternion.identity);
 		// Width scale shifts by -0.8 to +0.2, so an x scale of 1 becomes 0.2 to 1.2.
 		spawned.transform.localScale = spawned.transform.localScale + Random.Range(-0.8f, 0.2f) * Vector3.right;
 		spawned.transform.parent = transform; 

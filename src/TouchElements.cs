@@ -5,28 +5,28 @@ public class TouchElements : MonoBehaviour {
 
 	public enum enTouchObjects{cthulhu, poop, lightHouse, lightLamp, city};
 	public PetManager petManager;
-	public TouchElements.enTouchObjects touchElements;
+	public enTouchObjects touchElements;
 
 
 	public void OnTouchDown(){
 		switch (touchElements) {
-		case TouchElements.enTouchObjects.cthulhu:
+		case enTouchObjects.cthulhu:
 			if (petManager.pet.state == Pet.enState.idle && petManager.uiManager.mainGameManger.isInitialize && !GameData.instance.inEditMode) {
 				StartCoroutine (TouchPetCoroutine());
 			}
 			break;
-		case TouchElements.enTouchObjects.poop:
+		case enTouchObjects.poop:
 			if(!GameData.instance.inEditMode){
 				petManager.Clean ();
 			}
 			break;
-		case TouchElements.enTouchObjects.lightHouse:
+		case enTouchObjects.lightHouse:
 			if (GameData.instance.inEditMode) {
 				petManager.uiManager.CloseEditMode ();
 				petManager.uiManager.ShowAchievementsPanel ();			
 			}
 			break;
-		case TouchElements.enTouchObjects.lightLamp:
+		case enTouchObjects.lightLamp:
 			if (GameData.instance.inEditMode) {
 				petManager.uiManager.CloseEditMode ();
 				petManager.uiManager.ShowAchievementsPanel ();
@@ -36,7 +36,7 @@ public class TouchElements : MonoBehaviour {
 				}
 			}
 			break;
-		case TouchElements.enTouchObjects.city:
+		case enTouchObjects.city:
 			if (GameData.instance.inEditMode) {
 				petManager.uiManager.CloseEditMode ();
 				petManager.uiManager.ShowAchievementsPanel ();

@@ -23,7 +23,7 @@ public class TouchManager : MonoBehaviour {
 			touchList.Clear ();
 
 			foreach (Touch touch in Input.touches) {
-				Vector2 pos = (Vector2)Camera.main.ScreenToWorldPoint(touch.position);
+				Vector2 pos = Camera.main.ScreenToWorldPoint(touch.position);
 				RaycastHit2D hit = Physics2D.Raycast(pos, Vector2.zero );
 				if (hit.collider != null) {
 					GameObject recipient = hit.transform.gameObject;
