@@ -19,11 +19,11 @@ public class EvolutionPointsManager : MonoBehaviour
     /// <returns>evolutionPoints</returns>
     private float generateEvolutionPoints() {
         float evolutionPoints = 0;
-        int Weight = GameData.instance.pet.weightAlert;
+        int weightAlert = GameData.instance.pet.weightAlert;
         int WitnessAliveCounter = GameData.instance.pet.witnessAliveCounter;
         int poopScreenCounter = GameData.instance.pet.poopOnScreen;
         int stinkScreenCounter = GameData.instance.pet.stinkOnScreen;
-        evolutionPoints = WitnessAliveCounter - (poopScreenCounter+stinkScreenCounter+Weight);
+        evolutionPoints = WitnessAliveCounter - (poopScreenCounter+stinkScreenCounter+weightAlert);
         if(evolutionPoints <= 0){
             evolutionPoints = 0;
             return evolutionPoints;

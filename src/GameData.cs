@@ -445,18 +445,15 @@ public class GameData : MonoBehaviour
 
         if(areNotificationsOn == 0) return;
 
-        GameObject originalPet = Instantiate(transform.GetChild(0).gameObject);
-        Pet copyPet = originalPet.GetComponent<Pet>();
-
-        int COPY_MIN = 0;
+        GameObject copyPetObject = Instantiate(transform.GetChild(0).gameObject);
+        Pet copyPet = copyPetObject.GetComponent<Pet>();
 
         for (int i = 0; i <= 24 * 60 * 6; i++) // 24 horas: 8640 ciclos de 10 segundos
         {
-            copyPet.LivingLogics(_loopOptimizer, COPY_MIN * _loopOptimizer);
-            COPY_MIN++;
+            copyPet.LivingLogics(_loopOptimizer, i * _loopOptimizer);
         }
         
-        Destroy(originalPet);
+        Destroy(copyPetObject);
 
     }
 

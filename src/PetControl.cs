@@ -37,8 +37,8 @@ public class PetControl : MonoBehaviour
         //Called in Intro of game in the end
         // instantiate the petBorn (this start inactive)
 
-    	Transform petTransform = GameObject.Find("MainGameControl").transform;
-		GameStartSetup gameSetup = petTransform.GetComponent<GameStartSetup>();
+    	Transform mainGameControl = GameObject.Find("MainGameControl").transform;
+		GameStartSetup gameSetup = mainGameControl.GetComponent<GameStartSetup>();
         gameSetup.DisableInterface();
         _actualPetObject = Instantiate(petBorn, petBorn.transform.position, petBorn.transform.rotation);
         _actualPetObject.transform.SetParent(evolutionContainer, false);

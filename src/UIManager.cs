@@ -466,7 +466,7 @@ public class UIManager : MonoBehaviour
 
 	}
 
-	public void ShowActivitiesPanel(string activityName, int weightValue, int energyValue, int hungerValue, int healthValue, int witnessValue, int coinsValue)
+	public void ShowActivitiesPanel(string activityName, int weightValue, int energyValue, int hungerValue, int healthValue, int happinessValue, int coinsValue)
 	{
 		// Close all containers and background black
 		SetBackgroundPanels();
