@@ -97,8 +97,6 @@ public class LanguageManager : MonoBehaviour
 
     private int langIndex;
 
-    private static System.Collections.Generic.Dictionary<string, int> jg;
-
     //language utilizes index of 2D array 'names' located below
     private string[,] names = new string[,]{
         {
