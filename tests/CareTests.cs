@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 4 to 17: the pet's care and its panels, played from the Main scene.
+// The pet's care and its panels, played from the Main scene.
 public class CareTests : Play
 {
 	static bool Interactable(string name) => GameObject.Find(name).GetComponent<Button>().interactable;

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 1 to 3: first start, living, save and resume.
+// First start, living, save and resume.
 public class StartTests : Play
 {
 	[Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 18: the Stick mini-game from the pet's mini-games panel and back.
+// The Stick mini-game from the pet's mini-games panel and back.
 public class StickTests : Play
 {
 	// Mini-games, Stick, confirm, the title (with its commands), then play.
